@@ -112,8 +112,8 @@ namespace Evade_jadro.Tridy
         {
             int pocetFigurekCelkem = 0;
 
-            // The loop stops before index 35, so square 35 is not counted.
-            for (int i = 0; i < 35; i++)
+            // Counts the free kings over all 36 squares.
+            for (int i = 0; i < 36; i++)
             {
                 if (Table.Table[i] == 30 || Table.Table[i] == 40)
                     pocetFigurekCelkem += 1;
