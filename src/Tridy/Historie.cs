@@ -107,7 +107,9 @@ namespace Evade_jadro.Tridy
 
             foreach (PolozkaHistorie Polozka in HistorieZeSouboru)
             {
-                Kontrola = Rozhodci.ZkontrolujTah(Polozka.OdkudKam, KontrolniJadro);
+                Kontrola = Rozhodci.HraniBarvou(Polozka.OdkudKam.Odkud, KontrolniJadro);
+                if (Kontrola == ChyboveStavy.USPECH)
+                    Kontrola = Rozhodci.ZkontrolujTah(Polozka.OdkudKam, KontrolniJadro);
                 if (Kontrola == ChyboveStavy.USPECH)
                     KontrolniJadro.ZaznamenejTah(Polozka.OdkudKam, KontrolniJadro);
                 else
