@@ -16,29 +16,29 @@ namespace Evade_jadro.Pomocnici
         {
             // Turns an end state into its message text; white is shown as Gold and black as
             // Silver.
-            string konec_his = string.Empty;
+            string hlaska_konce = string.Empty;
             switch (konecny_stav)
             {
                 case StavyKoncuHry.VyhraBilych:
-                    konec_his = "Game Over - Gold won";
+                    hlaska_konce = "Game Over - Gold won";
                     break;
 
                 case StavyKoncuHry.VyhraCernych:
-                    konec_his = "Game Over - Silver won";
+                    hlaska_konce = "Game Over - Silver won";
                     break;
 
                 case StavyKoncuHry.Remiza:
-                    konec_his = "Game Over - Draw";
+                    hlaska_konce = "Game Over - Draw";
                     break;
 
                 // HraPokracuje and any undefined value end up here, and the message includes the
                 // enum name.
                 default:
-                    konec_his = "For this game end " + konecny_stav + " there is no text";
+                    hlaska_konce = "For this game end " + konecny_stav + " there is no text";
                     break;
             }
 
-            return konec_his;
+            return hlaska_konce;
         }
     }
 }
