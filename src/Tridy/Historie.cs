@@ -53,10 +53,10 @@ namespace Evade_jadro.Tridy
         public static List<PolozkaHistorie> ObracenaHistorie()
         {
             History.Reverse();
-            List<PolozkaHistorie> redo = new List<PolozkaHistorie>(History);
+            List<PolozkaHistorie> obracena = new List<PolozkaHistorie>(History);
             History.Reverse();
 
-            return redo;
+            return obracena;
         }
 
         /// <summary>
